@@ -148,22 +148,17 @@ namespace shared
                     return new ClientStateProgress(ExchangeClientStates.FinishedFail, 101);
                 case ExchangeStates.FinishedSuccess:
                     return new ClientStateProgress(ExchangeClientStates.FinishedSuccess, 101);
-                case ExchangeStates.FinishedFail:
                 case ExchangeStates.ConfirmCancel:
                 case ExchangeStates.InpayCancel:
-                    // FinishedFail is grouped with the two cancel states and reaches the client as
-                    // HandCanceled, not as FinishedFail. InpayError and CreateInletsErrorTimeout
-                    // are the only states mapped to the client FinishedFail.
                     return new ClientStateProgress(ExchangeClientStates.HandCanceled, 101);
+                case ExchangeStates.FinishedFail:
                 case ExchangeStates.CreateInletsErrorTimeout:
                     return new ClientStateProgress(ExchangeClientStates.FinishedFail, 101);
                 case ExchangeStates.InpaysWait:
-                    return new ClientStateProgress(ExchangeClientStates.InpaysWait, 0);
                 case ExchangeStates.InpaysLongWait:
+                    return new ClientStateProgress(ExchangeClientStates.InpaysWait, 0);
                 case ExchangeStates.InpayTimeout:
                 case ExchangeStates.ConfirmTimeout:
-                    // InpaysLongWait reports a timeout cancel to the client, yet it is not in
-                    // FinishedStates.
                     return new ClientStateProgress(ExchangeClientStates.TimeoutCanceled, 101);
                 case ExchangeStates.InpaysStarting:
                     return new ClientStateProgress(ExchangeClientStates.InpaysStarting, 0);
