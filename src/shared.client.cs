@@ -136,8 +136,6 @@ namespace shared
         {
             switch (state)
             {
-                // The case order does not matter because every case returns directly. Only the
-                // grouping of labels under each return matters.
                 case ExchangeStates.Created:
                     return new ClientStateProgress(ExchangeClientStates.Created, 101);
                 case ExchangeStates.OutBalanceBlocked:
@@ -199,8 +197,6 @@ namespace shared
                 case ExchangeStates.OutpaysStarted:
                     return new ClientStateProgress(ExchangeClientStates.OutpaysStarting, 0);
                 default:
-                    // Catch-all branch. Several client states share one internal group here, so
-                    // the client cannot tell the mapped states apart.
                     return new ClientStateProgress(ExchangeClientStates.InWork, 0);
             }
         }
