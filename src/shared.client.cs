@@ -903,10 +903,6 @@ namespace shared
     /// </summary>
     public class VTransferTask
     {
-        /// <summary>
-        /// The state comes both as a text and as a number, and the two are not kept in step by this
-        /// class.
-        /// </summary>
         public int ID { get; set; }
 
         /// <summary>
@@ -918,6 +914,10 @@ namespace shared
         /// </summary>
         public decimal? SumFact { get; set; }
 
+        /// <summary>
+        /// The state comes both as a text and as a number, and the two are not kept in step by this
+        /// class.
+        /// </summary>
         public string State { get; set; }
         public int StateID { get; set; }
 
